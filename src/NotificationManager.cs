@@ -29,7 +29,7 @@ public class NotificationManager : MonoBehaviour
     private void Start()
     {
         currentDate = System.DateTime.Now;
-        temp = Convert.ToInt64(PlayerPrefs.GetString("sysString"));
+        temp = Convert.ToInt64(PlayerPrefs.GetString("sysString", currentDate.ToBinary().ToString()));
 
         //Convert the old time from binary to a DataTime variable
         DateTime oldDateTime = DateTime.FromBinary(temp);
