@@ -10,7 +10,6 @@ public class NotificationManager : MonoBehaviour
     TimeSpan difference;
     static bool Obj = false;
     int totalPoints;
-    long temp;
 
     void Awake()
     {
@@ -29,10 +28,9 @@ public class NotificationManager : MonoBehaviour
     private void Start()
     {
         currentDate = System.DateTime.Now;
-        temp = Convert.ToInt64(PlayerPrefs.GetString("sysString", currentDate.ToBinary().ToString()));
 
         //Convert the old time from binary to a DataTime variable
-        DateTime oldDateTime = DateTime.FromBinary(temp);
+        DateTime oldDateTime = DateTime.FromBinary(Convert.ToInt64(PlayerPrefs.GetString("sysString", currentDate.ToBinary().ToString())));
         print("oldDate: " + oldDateTime);
 
         //Use the Subtract method and store the result in a timespan variable
