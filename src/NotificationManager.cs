@@ -8,7 +8,7 @@ public class NotificationManager : MonoBehaviour
     DateTime oldDate;
 
     TimeSpan difference;
-    static bool Obj = false;
+    static bool instanceKept = false;
     int totalPoints;
 
     void Awake()
@@ -16,10 +16,10 @@ public class NotificationManager : MonoBehaviour
         
         // The static flag outlives scene loads, so only the first instance is kept and later
         // copies are destroyed.
-        if (!Obj)
+        if (!instanceKept)
         {
             DontDestroyOnLoad(gameObject);
-            Obj = true;
+            instanceKept = true;
         }
         else
             Destroy(gameObject);
